@@ -1,0 +1,8 @@
+/// <summary>
+/// @brief the currencies
+/// </summary>
+public enum eBUY_CAT
+{
+	peach,
+	gold,
+}

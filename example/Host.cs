@@ -12,14 +12,8 @@ public static class Host
 	public static void Main()
 	{
 		Start();
-		for(string line; null != (line = Console.ReadLine());){
-			try{
-				Console.WriteLine(Run(line));
-			}
-			catch(Exception e){
-				Console.WriteLine("error: " + e.Message);
-			}
-		}
+		for(string line; null != (line = Console.ReadLine());)
+			Console.WriteLine(Run(line));
 	}
 
 	public static void Start()
@@ -28,7 +22,6 @@ public static class Host
 		Application.LoadLevel("Intro");
 	}
 
-	// an object of the scene, active or not
 	public static GameObject Get(string _name) => ms_scene[_name];
 
 	static GameObject Obj(string _name, string _parent = null)
@@ -43,7 +36,7 @@ public static class Host
 
 	static T Add<T>(string _name, string _parent = null) where T : Component, new() => Obj(_name, _parent).AddComponent<T>();
 
-	// Objects are made inactive and set up, then activated in order, so that each Awake finds its fields set.
+	// Objects are set up inactive, then activated in order, so that each Awake finds its fields set.
 	static void Layout(string _scene)
 	{
 		foreach(GameObject obj in ms_scene.Values)

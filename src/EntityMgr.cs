@@ -12,17 +12,12 @@ public class MonsterData
 /// </summary>
 public class EntityMgr
 {
-	#region Property
 	SortedDictionary<int, MonsterEntity>	m_monsterList = new SortedDictionary<int, MonsterEntity>();
 	int										m_nextKey = 0;
 
 	public SortedDictionary<int, MonsterEntity> getMonsterList{ get{ return m_monsterList; } }
-	#endregion
 
-	#region Method
-	/// <summary>
-	/// null where the monster table has no row for the data.
-	/// </summary>
+	/// <summary>null where the monster table has no row for the data</summary>
 	public MonsterEntity AddMonsterEntity(MonsterData _data, Vector3 _pos, Quaternion _rot)
 	{
 		string name = XcSingleton<TableMgr>.Instance.GetMonsterName(_data.tableIndex);
@@ -47,5 +42,4 @@ public class EntityMgr
 		}
 		m_monsterList.Clear();
 	}
-	#endregion
 }

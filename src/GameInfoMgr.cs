@@ -15,9 +15,7 @@ public class GameInfoMgr
 	#endregion
 
 	#region Method
-	/// <summary>
-	/// Reads the save file, or starts new data where there is none.
-	/// </summary>
+	/// <summary>Reads the save file, or starts new data where there is none.</summary>
 	public void LoadData()
 	{
 		m_gameData = new GameData();
@@ -34,7 +32,6 @@ public class GameInfoMgr
 	#endregion
 }
 
-[System.Serializable]
 public class GameData
 {
 	public int			gold = 0;
@@ -56,7 +53,6 @@ public class GameData
 	}
 }
 
-[System.Serializable]
 public class UserData
 {
 	public int			selectUserIdx = 0;
@@ -65,7 +61,6 @@ public class UserData
 	public int getSelectUserIdx{ get{ return selectUserIdx; } }
 }
 
-[System.Serializable]
 public class ExpData
 {
 	public int			level = 1;

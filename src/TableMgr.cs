@@ -8,9 +8,7 @@ public class TableMgr
 {
 	Dictionary<int, string>		m_monster = null;
 
-	/// <summary>
-	/// Reads the monster table once; its rows are "index,name".
-	/// </summary>
+	/// <summary>Reads the monster table once; its rows are "index,name".</summary>
 	public void Load()
 	{
 		if(null != m_monster)
@@ -28,9 +26,7 @@ public class TableMgr
 		}
 	}
 
-	/// <summary>
-	/// null where the table has no such row.
-	/// </summary>
+	/// <summary>null where the table has no such row</summary>
 	public string GetMonsterName(int _index)
 	{
 		string name;

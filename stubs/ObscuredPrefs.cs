@@ -1,5 +1,5 @@
-// Stand-in for the Anti-Cheat Toolkit's ObscuredPrefs: plain values, nothing obscured, kept once saved in
-// prefs.txt under Application.persistentDataPath, one "key=value" a line, and read back on the next run.
+// Stand-in for the Anti-Cheat Toolkit's ObscuredPrefs: nothing obscured; once saved the values are kept in
+// prefs.txt under Application.persistentDataPath, a "key=value" a line, and read back on the next run.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,8 +9,8 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 {
 	public static class ObscuredPrefs
 	{
-		static Dictionary<string, string> ms_values = null;
-		static string ms_path = null;
+		static Dictionary<string, string> ms_values;
+		static string ms_path;
 
 		static Dictionary<string, string> values
 		{
@@ -24,19 +24,16 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			}
 		}
 
-		public static int GetInt(string _key, int _default)
-		{
-			string value;
-			return values.TryGetValue(_key, out value) ? int.Parse(value) : _default;
-		}
+		public static int GetInt(string _key, int _default) => values.TryGetValue(_key, out string value) ? int.Parse(value) : _default;
 		public static void SetInt(string _key, int _value) { values[_key] = _value.ToString(); }
-		public static bool GetBool(string _key, bool _default) { return 0 != GetInt(_key, _default ? 1 : 0); }
+		public static bool GetBool(string _key, bool _default) => 0 != GetInt(_key, _default ? 1 : 0);
 		public static void SetBool(string _key, bool _value) { SetInt(_key, _value ? 1 : 0); }
 
 		public static void Save()
 		{
 			Directory.CreateDirectory(Application.persistentDataPath);
-			File.WriteAllLines(ms_path, values.Select(kv => kv.Key + "=" + kv.Value));
+			string[] lines = values.Select(kv => kv.Key + "=" + kv.Value).ToArray();
+			File.WriteAllLines(ms_path, lines);
 		}
 	}
 }

@@ -12,6 +12,7 @@ public static class Host
 	public static void Main()
 	{
 		Start();
+		Console.WriteLine(Run(""));
 		for(string line; null != (line = Console.ReadLine());)
 			Console.WriteLine(Run(line));
 	}

@@ -18,11 +18,7 @@ public class GameInfoMgr
 	/// <summary>Reads the save file, or starts new data where there is none.</summary>
 	public void LoadData()
 	{
-		m_gameData = new GameData();
-		if(File.Exists(GameData.savePath))
-		{
-			m_gameData = JsonUtility.FromJson<GameData>(File.ReadAllText(GameData.savePath));
-		}
+		m_gameData = File.Exists(GameData.savePath) ? JsonUtility.FromJson<GameData>(File.ReadAllText(GameData.savePath)) : new GameData();
 	}
 
 	public string GetLibervemberReviewURL()

@@ -14,9 +14,7 @@ public class UICouponDlg : MonoBehaviour {
 	
 
 	public bool isOpen{
-		get{ bool bAdd = true;
-			return (gameObject.activeSelf == bAdd);
-		}
+		get{ return gameObject.activeSelf; }
 	}
 
 	public void Open()

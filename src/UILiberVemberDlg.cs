@@ -31,9 +31,7 @@ public class UILiberVemberDlg : MonoBehaviour {
 	}
 
 	public bool isOpen{
-		get{ bool bAdd = true;
-			return (gameObject.activeSelf == bAdd);
-		}
+		get{ return gameObject.activeSelf; }
 	}
 
 	public void Open()

@@ -69,7 +69,7 @@ public class UIBossDlg : MonoBehaviour {
 				pos = spawn_pos[i].transform.position;
 			}
 			MonsterData monster = new MonsterData();
-			monster.tableIndex = (int)XcSingleton<GameInfoMgr>.Instance.gameData.bossList[i];
+			monster.tableIndex = XcSingleton<GameInfoMgr>.Instance.gameData.bossList[i];
 			MonsterEntity entity = XcSingleton<EntityMgr>.Instance.AddMonsterEntity(monster, pos, Quaternion.identity);
 			
 			if (null != entity)
